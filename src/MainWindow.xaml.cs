@@ -21,8 +21,8 @@ namespace Prototypes
 
         private void Window_Loaded(object sender, RoutedEventArgs e)
         {
-            // Any failure, including a text node shorter than two characters, ends the loop and
-            // leaves the rows added so far.
+            // Any failure, including a text node shorter than two characters, ends the loop,
+            // leaves the rows added so far and is shown in a message box.
             try
             {
                 // The path is resolved against the working directory, two folders up, so the file
@@ -87,8 +87,9 @@ namespace Prototypes
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
     }
