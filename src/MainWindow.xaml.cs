@@ -25,9 +25,9 @@ namespace Prototypes
             // leaves the rows added so far and is shown in a message box.
             try
             {
-                // The path is resolved against the working directory, two folders up, so the file
-                // is found only when the program starts from a folder at that depth.
-                XDocument z = XDocument.Load("../../SkillTestQuestions.xml");
+                // The path is resolved against the program's own folder, two folders up, so the file
+                // is found whatever folder the program starts from.
+                XDocument z = XDocument.Load(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../SkillTestQuestions.xml"));
 
                 // Every node below each child of the root Questions element is listed, including
                 // text; element nodes are then skipped below.
