@@ -43,7 +43,7 @@ namespace Prototypes
                         // next_row equals the count of rows added here, so it points at the row
                         // just added only while the group starts empty.
                         TableRow x = TableRowGroup1.Rows[next_row++];
-                        string text_node = qus.ToString();
+                        string text_node = ((XText)qus).Value;
 
                         //Remove 2 leading spaces
                         text_node = text_node.Substring(2);
