@@ -69,6 +69,8 @@ namespace Prototypes
                             new ComboBox
                             {
                                 Width = 40,
+                                IsEditable = true,
+                                IsReadOnly = true,
                                 Text = "NA",
                                 Items = { "2", "1", "0" }
                             }));
