@@ -21,8 +21,9 @@ namespace Prototypes
 
         private void Window_Loaded(object sender, RoutedEventArgs e)
         {
-            // Any failure, including a text node shorter than two characters, ends the loop,
-            // leaves the rows added so far and is shown in a message box.
+            // Any failure, including a text node shorter than two characters, ends the loop and
+            // leaves the rows added so far.
+            // The error is shown in a message box.
             try
             {
                 // The path is resolved against the program's own folder, two folders up, so the file
