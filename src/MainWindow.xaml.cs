@@ -28,11 +28,11 @@ namespace Prototypes
             {
                 // The path is resolved against the program's own folder, two folders up, so the file
                 // is found whatever folder the program starts from.
-                XDocument z = XDocument.Load(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../SkillTestQuestions.xml"));
+                XDocument doc = XDocument.Load(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../SkillTestQuestions.xml"));
 
                 // Every node below each child of the root Questions element is listed, including
                 // text; element nodes are then skipped below.
-                var q = from c1 in z.Elements("Questions").Elements().DescendantNodes() select c1;
+                var q = from c1 in doc.Elements("Questions").Elements().DescendantNodes() select c1;
                 int next_row = 0;
                 foreach (XNode qus in q)
                 {
@@ -43,7 +43,7 @@ namespace Prototypes
                         TableRowGroup1.Rows.Add(new TableRow());
                         // next_row equals the count of rows added here, so it points at the row
                         // just added only while the group starts empty.
-                        TableRow x = TableRowGroup1.Rows[next_row++];
+                        TableRow row = TableRowGroup1.Rows[next_row++];
                         string text_node = ((XText)qus).Value;
 
                         //Remove 2 leading spaces
@@ -61,7 +61,7 @@ namespace Prototypes
 
                         TableCell tc0 = new TableCell(new Paragraph(new Run(text_node)));
                         tc0.Background = Brushes.WhiteSmoke;
-                        x.Cells.Add(tc0);
+                        row.Cells.Add(tc0);
 
                         if (AddP)
                         {
@@ -76,7 +76,7 @@ namespace Prototypes
                                 Items = { "2", "1", "0" }
                             }));
                             tc1.Background = Brushes.WhiteSmoke;
-                            x.Cells.Add(tc1);
+                            row.Cells.Add(tc1);
                             AddP = false;
 
                         }
@@ -84,8 +84,8 @@ namespace Prototypes
                         {
                             // Lines that are not scored span both columns, since they have no
                             // dropdown cell.
-                            x.Cells[0].ColumnSpan = 2;
-                            x.Cells[0].Background = Brushes.AntiqueWhite;
+                            row.Cells[0].ColumnSpan = 2;
+                            row.Cells[0].Background = Brushes.AntiqueWhite;
                         }
                     }
                 }
